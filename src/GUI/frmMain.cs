@@ -72,6 +72,7 @@ public class frmMain : System.Windows.Forms.Form
 		if (!Program.connection.Connected)
 		{
 			timer.Change(Timeout.Infinite,Timeout.Infinite);
+			BeginInvoke((MethodInvoker)delegate {
 			disconnected=new Label();
 			disconnected.Text="Disconnected";
 			disconnected.Font=new Font(FontFamily.GenericSansSerif,24,FontStyle.Bold);
@@ -79,6 +80,8 @@ public class frmMain : System.Windows.Forms.Form
 			disconnected.Size=new Size(120,180);
 			disconnected.Location=new Point(20,40);
 			Controls.Add(disconnected);
+			disconnected.BringToFront();
+			});
 		}
 	}
 	private void CreateProductTypeButtons()
@@ -451,6 +454,7 @@ public class frmMain : System.Windows.Forms.Form
         {
             components.Dispose();
         }
+        timer.Dispose();
         base.Dispose(disposing);
     }
 
@@ -605,6 +609,7 @@ public class frmMain : System.Windows.Forms.Form
         this.toolBar.Buttons.Add(this.tbRemove);
         this.toolBar.Buttons.Add(this.tbRemoveAll);
         this.toolBar.Buttons.Add(this.tbEdit);
+        this.toolBar.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.toolBar.ImageList = this.imageList;
         this.toolBar.Name = "toolBar";
         this.toolBar.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar_ButtonClick);

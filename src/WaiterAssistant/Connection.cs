@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+
+namespace WaiterAssistant
+{
+    // one line sent, one line answered, over TCP to the POS server
+    public class Connection
+    {
+        private TcpClient client;
+        private StreamReader reader;
+        private StreamWriter writer;
+
+        public string Connect(string host, int port)
+        {
+            Disconnect();
+            try
+            {
+                client = new TcpClient(host, port);
+                reader = new StreamReader(client.GetStream(), Encoding.UTF8);
+                writer = new StreamWriter(client.GetStream(), new UTF8Encoding(false));
+                writer.NewLine = "\n";
+                writer.AutoFlush = true;
+                return "True";
+            }
+            catch (SocketException)
+            {
+                client = null;
+                return "False";
+            }
+        }
+
+        public string Request(string line)
+        {
+            try
+            {
+                writer.WriteLine(line);
+                return reader.ReadLine() ?? "";
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+
+        // a closed socket polls readable with nothing to read
+        public bool Connected
+        {
+            get { return client != null && client.Connected && !(client.Client.Poll(0, SelectMode.SelectRead) && client.Available == 0); }
+        }
+
+        public void Disconnect()
+        {
+            if (client != null)
+                client.Close();
+        }
+    }
+}

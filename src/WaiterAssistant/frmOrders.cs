@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace WaiterAssistant
+{
+	public class frmOrders : Form
+	{
+	}
+}

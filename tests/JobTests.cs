@@ -1,0 +1,202 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WaiterAssistant;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// each test drives the program's own forms against a fresh POS server stand-in on a free loopback port
+public class JobTests : IDisposable
+{
+    PosServer server = new PosServer("posdata.txt");
+    StringWriter log = new StringWriter();
+
+    public JobTests()
+    {
+        Console.SetOut(TextWriter.Synchronized(log));
+        Program.Port = server.Start(0);
+        Program.connection.Connect(Program.Host, Program.Port);
+        Program.LoginForm = new frmLogin();
+        Program.LoginForm.Show();
+    }
+
+    public void Dispose()
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            f.Dispose();
+        server.Stop();
+    }
+
+    static T Get<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    static T Open<T>() where T : Form
+    {
+        return Application.OpenForms.OfType<T>().LastOrDefault(f => !f.IsDisposed && f.Visible);
+    }
+
+    // answers the next form of that type (a dialog or a message box) from a WinForms timer
+    static void OnNext(string type, Action<Form> answer)
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.GetType().Name == type && o.Visible);
+            if (f == null)
+                return;
+            timer.Dispose();
+            answer(f);
+        };
+        timer.Start();
+    }
+
+    // clicks a menu item and returns the message box text that it shows ("" when none)
+    static string Message(object form, string item)
+    {
+        string text = "";
+        OnNext("MessageBoxForm", f => { text = Get<string>(f, "msgbox_text"); f.Close(); });
+        Get<MenuItem>(form, item).PerformClick();
+        return text;
+    }
+
+    static void Login(string waiter, string password)
+    {
+        Get<TextBox>(Program.LoginForm, "edUser").Text = waiter;
+        Get<TextBox>(Program.LoginForm, "edPassword").Text = password;
+        Get<MenuItem>(Program.LoginForm, "menuItem1").PerformClick();
+    }
+
+    static frmMain ChoosePOS(int index)
+    {
+        frmPOS pos = Open<frmPOS>();
+        Get<ListBox>(pos, "lbPOS").SelectedIndex = index;
+        Get<MenuItem>(pos, "menuItem1").PerformClick();
+        return Open<frmMain>();
+    }
+
+    static frmMain LoginToBar()
+    {
+        Login("anna", "1234");
+        return ChoosePOS(0);
+    }
+
+    static Button Product(frmMain main, string name)
+    {
+        return Get<Panel>(main, "panel").Controls.OfType<Button>().First(b => b.Text == name);
+    }
+
+    static void ToolBarClick(frmMain main, int button)
+    {
+        ToolBar toolbar = Get<ToolBar>(main, "toolBar");
+        typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(toolbar, new object[] { new ToolBarButtonClickEventArgs(toolbar.Buttons[button]) });
+    }
+
+    static string[] Row(frmMain main, int row)
+    {
+        return main.lvOrder.Items[row].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+    }
+
+    [Fact]
+    public void LoginRefusesEmptyFieldsAndWrongPasswordThenOpensPointsOfSale()
+    {
+        Get<TextBox>(Program.LoginForm, "edUser").Text = "anna";
+        Assert.Equal("Please enter your name and password", Message(Program.LoginForm, "menuItem1"));
+        Get<TextBox>(Program.LoginForm, "edPassword").Text = "99";
+        Assert.Equal("Login denied", Message(Program.LoginForm, "menuItem1"));
+        Assert.Null(Open<frmPOS>());
+
+        Login("anna", "1234");
+        Assert.False(Program.LoginForm.Visible);
+        Assert.Equal(new[] { "Bar", "Restaurant" }, Get<ListBox>(Open<frmPOS>(), "lbPOS").Items.Cast<string>());
+    }
+
+    [Fact]
+    public void ChosenPointOfSaleFillsTypeButtonsAndProducts()
+    {
+        Login("anna", "1234");
+        frmMain main = ChoosePOS(1);
+        Button[] types = Get<Panel>(main, "panelTypes").Controls.OfType<Button>().ToArray();
+        Assert.Equal(new[] { "Starters", "Mains" }, types.Select(b => b.Text));
+        Assert.Equal(System.Drawing.Color.Orange.ToArgb(), types[1].BackColor.ToArgb());
+        Assert.Equal(new[] { "Soup" }, Get<Panel>(main, "panel").Controls.OfType<Button>().Select(b => b.Text));
+        types[1].PerformClick();
+        Assert.Equal(new[] { "Steak", "Pasta" }, Get<Panel>(main, "panel").Controls.OfType<Button>().Select(b => b.Text));
+
+        Get<MenuItem>(main, "menuChangePOS").PerformClick();
+        Assert.True(main.IsDisposed);
+        Assert.Equal("Coffee", Get<Panel>(ChoosePOS(0), "panelTypes").Controls[0].Text);
+    }
+
+    [Fact]
+    public void ProductClicksAddUpWithTotalLineAndArrowsScrollTypes()
+    {
+        frmMain main = LoginToBar();
+        Product(main, "Espresso").PerformClick();
+        Product(main, "Espresso").PerformClick();
+        Product(main, "Cappuccino").PerformClick();
+        Assert.Equal(3, main.lvOrder.Items.Count);
+        Assert.Equal(new[] { "Espresso", "2", string.Format("{0:c}", 3.00m) }, Row(main, 0));
+        Assert.Equal(new[] { "", "Total", string.Format("{0:c}", 5.20m) }, Row(main, 2));
+        Get<Button>(main, "bRight").PerformClick();
+        Get<Button>(main, "bRight").PerformClick();
+        Assert.Equal(-67, Get<Panel>(main, "panelTypes").Left);
+    }
+
+    [Fact]
+    public void ToolbarRemovesOneThenAll()
+    {
+        frmMain main = LoginToBar();
+        Product(main, "Espresso").PerformClick();
+        Product(main, "Espresso").PerformClick();
+        Product(main, "Tea").PerformClick();
+        main.lvOrder.Items[0].Focused = true;
+        ToolBarClick(main, 0);
+        Assert.Equal(new[] { "Espresso", "1", string.Format("{0:c}", 1.50m) }, Row(main, 0));
+        Assert.Equal(string.Format("{0:c}", 3.30m), Row(main, 2)[2]);
+        ToolBarClick(main, 0);
+        Assert.Equal(new[] { "Tea", "Total" }, new[] { Row(main, 0)[0], Row(main, 1)[1] });
+        ToolBarClick(main, 1);
+        Assert.Empty(main.lvOrder.Items);
+    }
+
+    [Fact]
+    public void LogoutReturnsToLoginAndLoginWorksAgain()
+    {
+        frmMain main = LoginToBar();
+        Get<MenuItem>(main, "menuLogout").PerformClick();
+        Assert.Contains("LOGOUT -> OK", log.ToString());
+        Assert.True(main.IsDisposed);
+        Assert.True(Program.LoginForm.Visible);
+        Assert.NotNull(LoginToBar());
+    }
+
+    [Fact]
+    public void ReconnectSaysConnectedOrFailed()
+    {
+        frmMain main = LoginToBar();
+        Assert.Equal("Connected", Message(main, "menuItem5"));
+        server.Stop();
+        Assert.Equal("Connection failed", Message(main, "menuItem5"));
+        Assert.Equal("Disconnected", main.Text);
+    }
+
+    [Fact]
+    public void LostServerShowsDisconnectedWithinTenSeconds()
+    {
+        frmMain old = LoginToBar();
+        Get<MenuItem>(old, "menuChangePOS").PerformClick();
+        frmMain main = ChoosePOS(0);
+        server.Stop();
+        DateTime end = DateTime.Now.AddSeconds(11);
+        while (main.disconnected == null && DateTime.Now < end)
+            Application.DoEvents();
+        Assert.Equal("Disconnected", main.disconnected.Text);
+        Assert.True(main.Controls.GetChildIndex(main.disconnected) == 0);
+    }
+}
