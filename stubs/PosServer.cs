@@ -75,6 +75,18 @@ public class PosServer
                 case "POS":
                     return List(Records("type").Where(r => r[1] == head[1]).SelectMany(r => new[] { r[2], r[3], r[4], Argb(r[5]), Argb(r[6]) }), 5)
                         + List(Records("product").Where(r => r[1] == head[1]).SelectMany(r => new[] { r[2], r[3], r[4], r[5], r[6], Argb(r[7]), Argb(r[8]) }), 7);
+                case "ORDER":
+                    decimal total = Total(parts[1]);
+                    if (head[1] == "2")
+                    {
+                        if (!balances.ContainsKey(head[3]) || balances[head[3]] < total)
+                            return "NOMONEY";
+                        balances[head[3]] -= total;
+                    }
+                    orders.Add(new[] { waiter, (orders.Count + 1).ToString(), total.ToString() });
+                    return "OK";
+                case "SEARCH":
+                    return List(Records("member").Where(r => r[2].IndexOf(parts[1], StringComparison.OrdinalIgnoreCase) >= 0).SelectMany(r => new[] { r[2], r[1] }), 2);
             }
         return "ERROR";
     }

@@ -55,12 +55,22 @@ public class JobTests : IDisposable
         timer.Start();
     }
 
-    // clicks a menu item and returns the message box text that it shows ("" when none)
-    static string Message(object form, string item)
+    // clicks a menu item or a button
+    static void Click(object form, string name)
+    {
+        object item = Get<object>(form, name);
+        if (item is MenuItem)
+            ((MenuItem)item).PerformClick();
+        else
+            ((Button)item).PerformClick();
+    }
+
+    // clicks and returns the text of the message box that the click shows ("" when none)
+    static string Message(object form, string name)
     {
         string text = "";
         OnNext("MessageBoxForm", f => { text = Get<string>(f, "msgbox_text"); f.Close(); });
-        Get<MenuItem>(form, item).PerformClick();
+        Click(form, name);
         return text;
     }
 
@@ -68,14 +78,14 @@ public class JobTests : IDisposable
     {
         Get<TextBox>(Program.LoginForm, "edUser").Text = waiter;
         Get<TextBox>(Program.LoginForm, "edPassword").Text = password;
-        Get<MenuItem>(Program.LoginForm, "menuItem1").PerformClick();
+        Click(Program.LoginForm, "menuItem1");
     }
 
     static frmMain ChoosePOS(int index)
     {
         frmPOS pos = Open<frmPOS>();
         Get<ListBox>(pos, "lbPOS").SelectedIndex = index;
-        Get<MenuItem>(pos, "menuItem1").PerformClick();
+        Click(pos, "menuItem1");
         return Open<frmMain>();
     }
 
@@ -128,7 +138,7 @@ public class JobTests : IDisposable
         types[1].PerformClick();
         Assert.Equal(new[] { "Steak", "Pasta" }, Get<Panel>(main, "panel").Controls.OfType<Button>().Select(b => b.Text));
 
-        Get<MenuItem>(main, "menuChangePOS").PerformClick();
+        Click(main, "menuChangePOS");
         Assert.True(main.IsDisposed);
         Assert.Equal("Coffee", Get<Panel>(ChoosePOS(0), "panelTypes").Controls[0].Text);
     }
@@ -169,7 +179,7 @@ public class JobTests : IDisposable
     public void LogoutReturnsToLoginAndLoginWorksAgain()
     {
         frmMain main = LoginToBar();
-        Get<MenuItem>(main, "menuLogout").PerformClick();
+        Click(main, "menuLogout");
         Assert.Contains("LOGOUT -> OK", log.ToString());
         Assert.True(main.IsDisposed);
         Assert.True(Program.LoginForm.Visible);
@@ -190,7 +200,7 @@ public class JobTests : IDisposable
     public void LostServerShowsDisconnectedWithinTenSeconds()
     {
         frmMain old = LoginToBar();
-        Get<MenuItem>(old, "menuChangePOS").PerformClick();
+        Click(old, "menuChangePOS");
         frmMain main = ChoosePOS(0);
         server.Stop();
         DateTime end = DateTime.Now.AddSeconds(11);
@@ -198,5 +208,57 @@ public class JobTests : IDisposable
             Application.DoEvents();
         Assert.Equal("Disconnected", main.disconnected.Text);
         Assert.True(main.Controls.GetChildIndex(main.disconnected) == 0);
+    }
+
+    [Fact]
+    public void PayInCashShowsChangeSendsOrderAndClearsIt()
+    {
+        frmMain main = LoginToBar();
+        Product(main, "Espresso").PerformClick();
+        Product(main, "Espresso").PerformClick();
+        Product(main, "Cappuccino").PerformClick();
+        string change = "";
+        OnNext("frmPay", pay =>
+        {
+            Get<TextBox>(pay, "edReceived").Text = "10";
+            change = Get<Label>(pay, "lChange").Text;
+            Click(pay, "menuItem1");
+        });
+        Click(main, "itemPay");
+        Assert.Equal("Change " + string.Format("{0:c}", 4.80m), change);
+        Assert.Contains(string.Format("ORDER 0 10  0 |2;Espresso;2;{0};Cappuccino;1;{1}; -> OK", 3.00m, 2.20m), log.ToString());
+        Assert.Empty(main.lvOrder.Items);
+    }
+
+    [Fact]
+    public void MemberSearchFillsPayFormAndTooLowBalanceKeepsOrder()
+    {
+        frmMain main = LoginToBar();
+        Product(main, "Cappuccino").PerformClick();
+        string refused = "", payment = "", found = "", member = "";
+        OnNext("frmPay", pay =>
+        {
+            OnNext("frmMembers", members =>
+            {
+                Get<TextBox>(members, "edClient").Text = "van";
+                refused = Message(members, "bGet");
+                Get<TextBox>(members, "edClient").Text = "an";
+                Click(members, "bGet");
+                found = string.Join(",", Get<ListBox>(members, "lbClients").Items.Cast<string>());
+                Get<TextBox>(members, "edClient").Text = "ma";
+                Click(members, "menuItem1");
+            });
+            Click(pay, "bMembers");
+            member = ((frmPay)pay).edUserNum.Text + " " + ((frmPay)pay).lUserName.Text;
+            Get<ComboBox>(pay, "cbMethod").SelectedIndex = 2;
+            OnNext("MessageBoxForm", f => { payment = Get<string>(f, "msgbox_text"); f.Close(); });
+            Click(pay, "menuItem1");
+        });
+        Click(main, "itemPay");
+        Assert.Equal("Please specify your search", refused);
+        Assert.Equal("Jan van Dijk,Maria Vandenberg", found);
+        Assert.Equal("2 Maria Vandenberg", member);
+        Assert.Equal("Payment method not available", payment);
+        Assert.Equal(2, main.lvOrder.Items.Count);
     }
 }

@@ -44,10 +44,20 @@ namespace WaiterAssistant
             }
         }
 
-        // a closed socket polls readable with nothing to read
+        // a closed socket polls readable with nothing to read; Connect may close it meanwhile on another thread
         public bool Connected
         {
-            get { return client != null && client.Connected && !(client.Client.Poll(0, SelectMode.SelectRead) && client.Available == 0); }
+            get
+            {
+                try
+                {
+                    return client != null && client.Connected && !(client.Client.Poll(0, SelectMode.SelectRead) && client.Available == 0);
+                }
+                catch (ObjectDisposedException)
+                {
+                    return false;
+                }
+            }
         }
 
         public void Disconnect()

@@ -78,7 +78,7 @@ namespace WaiterAssistant
             // 
             this.bGet.Location = new System.Drawing.Point(187, 33);
             this.bGet.Name = "bGet";
-            this.bGet.Size = new System.Drawing.Size(50, 20);
+            this.bGet.Size = new System.Drawing.Size(50, 24);
             this.bGet.TabIndex = 8;
             this.bGet.Text = "Get";
             this.bGet.Click += new System.EventHandler(this.bGet_Click);
