@@ -87,6 +87,11 @@ public class PosServer
                     return "OK";
                 case "SEARCH":
                     return List(Records("member").Where(r => r[2].IndexOf(parts[1], StringComparison.OrdinalIgnoreCase) >= 0).SelectMany(r => new[] { r[2], r[1] }), 2);
+                case "TABLES":
+                    return List(tables.SelectMany(t => new[] { t.Key, t.Value.ToString() }), 2);
+                case "TABLE":
+                    tables[head[1]] += Total(parts[1]);
+                    return "OK";
             }
         return "ERROR";
     }

@@ -14,6 +14,11 @@ public class JobTests : IDisposable
     PosServer server = new PosServer("posdata.txt");
     StringWriter log = new StringWriter();
 
+    static JobTests()
+    {
+        Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+    }
+
     public JobTests()
     {
         Console.SetOut(TextWriter.Synchronized(log));
@@ -260,5 +265,34 @@ public class JobTests : IDisposable
         Assert.Equal("2 Maria Vandenberg", member);
         Assert.Equal("Payment method not available", payment);
         Assert.Equal(2, main.lvOrder.Items.Count);
+    }
+
+    [Fact]
+    public void TablePlusAddsOrderToChosenTableOnlyOnOK()
+    {
+        frmMain main = LoginToBar();
+        Product(main, "Espresso").PerformClick();
+        Product(main, "Cappuccino").PerformClick();
+        OnNext("frmTables", tables => Click(tables, "menuItem2"));
+        Click(main, "itemTableplus");
+        DialogResult unchosen = DialogResult.OK;
+        OnNext("frmTables", tables =>
+        {
+            Click(tables, "menuItem1");
+            unchosen = tables.DialogResult;
+            Get<ListBox>(tables, "lbTables").SelectedIndex = 2;
+            Click(tables, "menuItem1");
+        });
+        Click(main, "itemTableplus");
+        Assert.Equal(DialogResult.None, unchosen);
+        Assert.Single(log.ToString().Split('\n').Where(l => l.StartsWith("TABLE ")));
+        Assert.Contains(string.Format("TABLE 3 |2;Espresso;1;{0};Cappuccino;1;{1}; -> OK", 1.50m, 2.20m), log.ToString());
+    }
+
+    [Fact]
+    public void ViewTablesListsOpenAmounts()
+    {
+        Click(LoginToBar(), "itemTables");
+        Assert.Equal(new[] { "Table 1: 0", "Table 2: 0", "Table 3: 0", "Table 4: " + 12.50m }, Get<ListBox>(Open<frmTables>(), "lbTables").Items.Cast<string>());
     }
 }

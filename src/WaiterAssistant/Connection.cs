@@ -44,6 +44,19 @@ namespace WaiterAssistant
             }
         }
 
+        // asks for a list "n;id;text;...", shows each item in the ListBox by the format ({0} id, {1} text), returns the ids
+        public string[] RequestList(string line, System.Windows.Forms.ListBox listbox, string format)
+        {
+            string[] w = Request(line).Split(';');
+            string[] ids = new string[Convert.ToInt32("0" + w[0])];
+            for (int i = 0; i < ids.Length; i++)
+            {
+                ids[i] = w[2 * i + 1];
+                listbox.Items.Add(string.Format(format, ids[i], w[2 * i + 2]));
+            }
+            return ids;
+        }
+
         // a closed socket polls readable with nothing to read; Connect may close it meanwhile on another thread
         public bool Connected
         {

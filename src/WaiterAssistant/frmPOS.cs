@@ -63,14 +63,7 @@ namespace WaiterAssistant
 		public frmPOS()
 		{
 			InitializeComponent();
-            // POSLIST: n;id;name;...
-            string[] w = Program.connection.Request("POSLIST").Split(';');
-            idlist = new string[Convert.ToInt32("0" + w[0])];
-            for (int i = 0; i < idlist.Length; i++)
-            {
-                idlist[i] = w[2 * i + 1];
-                lbPOS.Items.Add(w[2 * i + 2]);
-            }
+            idlist = Program.connection.RequestList("POSLIST", lbPOS, "{1}");
 		}
 
         private void menuItem1_Click(object sender, EventArgs e)
