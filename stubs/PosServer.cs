@@ -92,6 +92,8 @@ public class PosServer
                 case "TABLE":
                     tables[head[1]] += Total(parts[1]);
                     return "OK";
+                case "ORDERS":
+                    return List(orders.Where(o => o[0] == waiter).SelectMany(o => o.Skip(1)), 2);
             }
         return "ERROR";
     }

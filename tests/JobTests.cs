@@ -295,4 +295,42 @@ public class JobTests : IDisposable
         Click(LoginToBar(), "itemTables");
         Assert.Equal(new[] { "Table 1: 0", "Table 2: 0", "Table 3: 0", "Table 4: " + 12.50m }, Get<ListBox>(Open<frmTables>(), "lbTables").Items.Cast<string>());
     }
+
+    [Fact]
+    public void ViewOrdersListsThisWaitersPaidOrders()
+    {
+        frmMain main = LoginToBar();
+        foreach (string name in new[] { "Cappuccino", "Espresso" })
+        {
+            Product(main, name).PerformClick();
+            OnNext("frmPay", pay => Click(pay, "menuItem1"));
+            Click(main, "itemPay");
+        }
+        string[] orders = null;
+        OnNext("frmOrders", f => { orders = Get<ListBox>(f, "lbOrders").Items.Cast<string>().ToArray(); Click(f, "menuItem1"); });
+        Click(main, "itemOrders");
+        Assert.Equal(new[] { "Order 1: " + 2.20m, "Order 2: " + 1.50m }, orders);
+    }
+
+    [Fact]
+    public void ProductCodeAddsKnownProductAndRefusesUnknownOrEmpty()
+    {
+        frmMain main = LoginToBar();
+        string unknown = "", empty = "";
+        OnNext("frmProductCode", f =>
+        {
+            Get<TextBox>(f, "edCode").Text = "999";
+            unknown = Message(f, "menuItem1");
+            Get<TextBox>(f, "edCode").Text = "";
+            empty = Message(f, "menuItem1");
+            Get<TextBox>(f, "edCode").Text = "102";
+            Click(f, "menuItem1");
+        });
+        ToolBarClick(main, 2);
+        OnNext("frmProductCode", f => { Get<TextBox>(f, "edCode").Text = "102"; Click(f, "menuItem1"); });
+        ToolBarClick(main, 2);
+        Assert.Equal("Unknown product code", unknown);
+        Assert.Equal("Unknown product code", empty);
+        Assert.Equal(new[] { "Cappuccino", "2", string.Format("{0:c}", 4.40m) }, Row(main, 0));
+    }
 }

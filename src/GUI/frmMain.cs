@@ -302,6 +302,7 @@ public class frmMain : System.Windows.Forms.Form
                 break;
             case "productcode":
                 frmProductCode productcodeform = new frmProductCode();
+                productcodeform.Owner = this;
                 productcodeform.ShowDialog();
                 break;
         }
