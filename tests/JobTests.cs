@@ -128,7 +128,7 @@ public class JobTests : IDisposable
 
         Login("anna", "1234");
         Assert.False(Program.LoginForm.Visible);
-        Assert.Equal(new[] { "Bar", "Restaurant" }, Get<ListBox>(Open<frmPOS>(), "lbPOS").Items.Cast<string>());
+        Assert.Equal(new[] { "Bar", "Restaurant", "Terrace" }, Get<ListBox>(Open<frmPOS>(), "lbPOS").Items.Cast<string>());
     }
 
     [Fact]
@@ -146,6 +146,19 @@ public class JobTests : IDisposable
         Click(main, "menuChangePOS");
         Assert.True(main.IsDisposed);
         Assert.Equal("Coffee", Get<Panel>(ChoosePOS(0), "panelTypes").Controls[0].Text);
+
+        // the terrace has no type on the first position and more products than the panel shows
+        Click(Open<frmMain>(), "menuChangePOS");
+        main = ChoosePOS(2);
+        Assert.Equal(new[] { "***", "Ice cream" }, Get<Panel>(main, "panelTypes").Controls.OfType<Button>().Select(b => b.Text));
+        VScrollBar bar = Get<VScrollBar>(main, "vScrollBar");
+        bar.Value = bar.Maximum - bar.LargeChange + 1;
+        Assert.InRange(Get<Panel>(main, "panel").Top + Product(main, "Banana").Bottom, 0, bar.Bottom);
+
+        Click(main, "menuChangePOS");
+        Get<ListBox>(Open<frmPOS>(), "lbPOS").SelectedIndex = 0;
+        server.Stop();
+        Assert.Equal("Connection failed", Message(Open<frmPOS>(), "menuItem1"));
     }
 
     [Fact]
@@ -199,6 +212,9 @@ public class JobTests : IDisposable
         server.Stop();
         Assert.Equal("Connection failed", Message(main, "menuItem5"));
         Assert.Equal("Disconnected", main.Text);
+        Click(main, "menuLogout");
+        Get<TextBox>(Program.LoginForm, "edPassword").Text = "1234";
+        Assert.Equal("Connection failed", Message(Program.LoginForm, "menuItem1"));
     }
 
     [Fact]
@@ -213,6 +229,10 @@ public class JobTests : IDisposable
             Application.DoEvents();
         Assert.Equal("Disconnected", main.disconnected.Text);
         Assert.True(main.Controls.GetChildIndex(main.disconnected) == 0);
+        server = new PosServer("posdata.txt");
+        Program.Port = server.Start(0);
+        Assert.Equal("Connected", Message(main, "menuItem5"));
+        Assert.False(main.Controls.Contains(main.disconnected));
     }
 
     [Fact]
@@ -236,7 +256,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void MemberSearchFillsPayFormAndTooLowBalanceKeepsOrder()
+    public void MemberSearchFillsPayFormAndTooLowBalanceOrLostServerKeepsOrder()
     {
         frmMain main = LoginToBar();
         Product(main, "Cappuccino").PerformClick();
@@ -265,6 +285,24 @@ public class JobTests : IDisposable
         Assert.Equal("2 Maria Vandenberg", member);
         Assert.Equal("Payment method not available", payment);
         Assert.Equal(2, main.lvOrder.Items.Count);
+
+        server.Stop();
+        OnNext("frmPay", pay =>
+        {
+            OnNext("frmMembers", members =>
+            {
+                Get<TextBox>(members, "edClient").Text = "an";
+                refused = Message(members, "bGet");
+                Click(members, "menuItem2");
+            });
+            Click(pay, "bMembers");
+            OnNext("MessageBoxForm", f => { payment = Get<string>(f, "msgbox_text"); f.Close(); });
+            Click(pay, "menuItem1");
+        });
+        Click(main, "itemPay");
+        Assert.Equal("Connection failed", refused);
+        Assert.Equal("Connection failed", payment);
+        Assert.Equal(2, main.lvOrder.Items.Count);
     }
 
     [Fact]
@@ -292,8 +330,11 @@ public class JobTests : IDisposable
     [Fact]
     public void ViewTablesListsOpenAmounts()
     {
-        Click(LoginToBar(), "itemTables");
+        frmMain main = LoginToBar();
+        Click(main, "itemTables");
         Assert.Equal(new[] { "Table 1: 0", "Table 2: 0", "Table 3: 0", "Table 4: " + 12.50m }, Get<ListBox>(Open<frmTables>(), "lbTables").Items.Cast<string>());
+        server.Stop();
+        Assert.Equal("Connection failed", Message(main, "itemTables"));
     }
 
     [Fact]

@@ -124,7 +124,7 @@ public class frmMain : System.Windows.Forms.Form
         CreateButtons(Program.productlist.GetMinProductTypePosNo());
 		for (int i=0;i<panelTypes.Controls.Count;i++)
 		{
-			if (panelTypes.Controls[i] is Button)
+			if (panelTypes.Controls[i] is Button && panelTypes.Controls[i].Tag != null)
 			{
 				ProductTypeButton_Click(panelTypes.Controls[i] as Button,null);
                 return;
@@ -341,6 +341,8 @@ public class frmMain : System.Windows.Forms.Form
             {
                 MessageBox.Show("Payment method not available");
             }
+            else if (!Program.connection.Connected)
+                MessageBox.Show("Connection failed", "Error");
             else
                 lvOrder.Items.Clear();
             payform.Dispose();
@@ -421,6 +423,7 @@ public class frmMain : System.Windows.Forms.Form
         {
             MessageBox.Show("Connected");
             Text = "Waiter Assistant";
+            Controls.Remove(disconnected);
             timer.Change(0, 10000);
         }
         else
@@ -642,7 +645,7 @@ public class frmMain : System.Windows.Forms.Form
         // vScrollBar
         // 
         this.vScrollBar.Anchor = System.Windows.Forms.AnchorStyles.Left;
-        this.vScrollBar.LargeChange = 360;
+        this.vScrollBar.LargeChange = 153;
         this.vScrollBar.Location = new System.Drawing.Point(210, 30);
         this.vScrollBar.Maximum = 360;
         this.vScrollBar.Name = "vScrollBar";

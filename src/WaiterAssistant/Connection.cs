@@ -48,6 +48,8 @@ namespace WaiterAssistant
         public string[] RequestList(string line, System.Windows.Forms.ListBox listbox, string format)
         {
             string[] w = Request(line).Split(';');
+            if (!Connected)
+                System.Windows.Forms.MessageBox.Show("Connection failed", "Error");
             string[] ids = new string[Convert.ToInt32("0" + w[0])];
             for (int i = 0; i < ids.Length; i++)
             {

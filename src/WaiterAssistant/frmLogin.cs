@@ -94,6 +94,8 @@ namespace WaiterAssistant
                 Hide();
                 new frmPOS().Show();
             }
+            else if (!Program.connection.Connected)
+                MessageBox.Show("Connection failed", "Error");
             else
                 MessageBox.Show("Login denied", "Error");
         }

@@ -138,6 +138,8 @@ namespace WaiterAssistant
         {
             if (edClient.Text.ToUpper().Trim() == "VAN")
                 MessageBox.Show("Please specify your search");
+            else if (!Program.connection.Connected)
+                MessageBox.Show("Connection failed", "Error");
             else if (edClient.Text != "")
             {
                 ParseSearchList(Program.connection.Request("SEARCH " + Convert.ToChar(2) +

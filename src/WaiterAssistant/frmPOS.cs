@@ -70,7 +70,13 @@ namespace WaiterAssistant
         {
             if (lbPOS.SelectedIndex < 0)
                 return;
-            Program.productlist.ParseProductList(Program.connection.Request("POS " + idlist[lbPOS.SelectedIndex]));
+            string list = Program.connection.Request("POS " + idlist[lbPOS.SelectedIndex]);
+            if (!Program.connection.Connected)
+            {
+                MessageBox.Show("Connection failed", "Error");
+                return;
+            }
+            Program.productlist.ParseProductList(list);
             new frmMain().Show();
             Close();
         }
